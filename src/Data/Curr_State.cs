@@ -1,4 +1,4 @@
-using ExcelEditor.Data.Variables;
+using static ExcelEditor.Data.Variables;
 
 namespace ExcelEditor.Data
 {

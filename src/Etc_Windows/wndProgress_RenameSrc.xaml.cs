@@ -1,5 +1,5 @@
 using ExcelEditor.Data;
-using ExcelEditor.Data.Variables;
+using static ExcelEditor.Data.Variables;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +33,7 @@ namespace ExcelEditor.Etc
 
         private void ContentRendered_Event(object sender, EventArgs e)
         {
-            if (_ProgressBar_DataSource == ProgressBarDataSource.FromAlsadex)
+            if (_ProgressBar_DataSource == ProgressBarDataSource.FromCommon)
             {
                 this.Rename_File();
             }

@@ -1,6 +1,6 @@
 using ExcelDataReader;
 using ExcelEditor.Data;
-using ExcelEditor.Data.Variables;
+using static ExcelEditor.Data.Variables;
 using System.Data;
 using System.IO;
 using System.Windows;

@@ -40,7 +40,7 @@ namespace ExcelEditor.Etc
         //! 화면이 다 만들어진 다음에 처리되어야 프로그레스바를 띄우고 업데이트를 할 수 있음..
         private void Window_ContentRendered(object sender, EventArgs e)
         {
-            if (_ProgressBar_DataSource == Data.Variables.ProgressBarDataSource.FromDataGrid)
+            if (_ProgressBar_DataSource == Data.Variables.ProgressBarDataSource.FromCommon)
             {   
                 Rename_File();
             }

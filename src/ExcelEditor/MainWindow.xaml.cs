@@ -48,6 +48,7 @@ namespace ExcelEditor
       this.gridSpreadsheet.Children.Add(windowsFormsHost);
       this.__Program_Setting_IO.Process_FolderFile();
       this.__Program_Setting_IO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
+      this._spreadsheetControl.spreadsheetControl1.DocumentLoaded += this.SpreadsheetControl_DocumentLoaded;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,6 +110,10 @@ namespace ExcelEditor
       else
       {
         this._importExcelFile.Load_Excel_File(this._FileInfo_List);
+        if (this._importExcelFile._TableCollection == null)
+        {
+          return;
+        }
         this.SelectFirstTable();
         this.BuildFileInfoLists();
         new Etc.wndProgress_RenameSrc(Variables.ProgressBarDataSource.FromExcel).ShowDialog();

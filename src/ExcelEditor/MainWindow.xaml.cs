@@ -63,8 +63,7 @@ namespace ExcelEditor
       WindowsFormsHost windowsFormsHost = new WindowsFormsHost();
       windowsFormsHost.Child = this._spreadsheetControl;
       this.gridSpreadsheet.Children.Add(windowsFormsHost);
-      bool flag = args.Length >= 1;
-      if (flag)
+      if (args.Length >= 1)
       {
         this.__Program_Setting_IO.Process_FolderFile();
         this.__Program_Setting_IO.Create_OneFolder(Program_Settings.Basic_DataFolder_Path);
@@ -102,8 +101,7 @@ namespace ExcelEditor
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnImport_Click(object o, System.Windows.RoutedEventArgs s)
     {
-      bool flag = !this._isDocumentLoaded;
-      if (flag)
+      if (!this._isDocumentLoaded)
       {
         System.Windows.MessageBox.Show(StringTable.StringTable.GetString(152));
       }
@@ -135,8 +133,7 @@ namespace ExcelEditor
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void LoadExcelDocument()
     {
-      bool flag = System.IO.File.Exists(Program_Settings._ToExcelModify_PathFilename);
-      if (flag)
+      if (System.IO.File.Exists(Program_Settings._ToExcelModify_PathFilename))
       {
         try
         {
@@ -156,8 +153,7 @@ namespace ExcelEditor
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void SelectFirstTable()
     {
-      bool flag = this._importExcelFile._DataTable != null;
-      if (flag)
+      if (this._importExcelFile._DataTable != null)
       {
         this._importExcelFile._DataTable.Dispose();
       }

@@ -78,13 +78,13 @@ namespace ExcelEditor
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void Window_Loaded(object o, System.Windows.RoutedEventArgs s)
+    private void Window_Loaded(object sender, System.Windows.RoutedEventArgs e)
     {
       this.LoadExcelDocument();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnSave_Click(object o, System.Windows.RoutedEventArgs s)
+    private void btnSave_Click(object sender, System.Windows.RoutedEventArgs e)
     {
       IWorkbook document = this._spreadsheetControl.spreadsheetControl1.Document;
       try
@@ -99,7 +99,7 @@ namespace ExcelEditor
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnImport_Click(object o, System.Windows.RoutedEventArgs s)
+    private void btnImport_Click(object sender, System.Windows.RoutedEventArgs e)
     {
       if (!this._isDocumentLoaded)
       {
@@ -119,13 +119,13 @@ namespace ExcelEditor
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnExit_Click(object o, System.Windows.RoutedEventArgs s)
+    private void btnExit_Click(object sender, System.Windows.RoutedEventArgs e)
     {
       System.Windows.Application.Current.Shutdown();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void linkHowTo_RequestNavigate(object o, System.Windows.Navigation.RequestNavigateEventArgs s)
+    private void linkHowTo_RequestNavigate(object sender, System.Windows.Navigation.RequestNavigateEventArgs e)
     {
       System.Diagnostics.Process.Start(StringTable.StringTable.GetString(194));
     }
@@ -209,7 +209,7 @@ namespace ExcelEditor
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void SpreadsheetControl_DocumentLoaded(object o, EventArgs s)
+    private void SpreadsheetControl_DocumentLoaded(object sender, EventArgs e)
     {
       this._isDocumentLoaded = true;
     }

@@ -24,7 +24,7 @@ namespace ExcelEditor.Etc
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnClose_Click(object o, System.Windows.RoutedEventArgs s)
+    private void btnClose_Click(object sender, System.Windows.RoutedEventArgs e)
     {
       this.Close();
     }

@@ -21,9 +21,9 @@ namespace ExcelEditor {
     public partial class App : System.Windows.Application {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void App_Startup(object o, System.Windows.StartupEventArgs s) {
-            MainWindow t= new MainWindow(s.Args);
-            t.Show();
+        private void App_Startup(object sender, System.Windows.StartupEventArgs e) {
+            MainWindow mainWindow = new MainWindow(e.Args);
+            mainWindow.Show();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -52,8 +52,6 @@ namespace ExcelEditor.Etc
 
         public void Rename_File()
         {
-            List<string> file_list = new List<string>();
-
             this._NotRename_Src_Path_Filename.Clear();
             this._NotRename_Dest_Path_Filename.Clear();
             this._NotRename_Error_Cause.Clear();
@@ -138,8 +136,6 @@ namespace ExcelEditor.Etc
 
         public void Rename_File_FromExcel()
         {
-            List<string> file_list = new List<string>();
-
             this._NotRename_Src_Path_Filename.Clear();
             this._NotRename_Dest_Path_Filename.Clear();
             this._NotRename_Error_Cause.Clear();
@@ -223,8 +219,6 @@ namespace ExcelEditor.Etc
 
         public void Rename_File_FromTxt()
         {
-            List<string> file_list = new List<string>();
-
             this._NotRename_Src_Path_Filename.Clear();
             this._NotRename_Dest_Path_Filename.Clear();
             this._NotRename_Error_Cause.Clear();
